@@ -93,6 +93,7 @@ public class FairValueCalculator : FT.BasePage, System.Web.SessionState.IRequire
         }
         catch (Exception pException)
         {
+            tdFairValue.InnerText = string.Empty;
             FT.GenericBL.ErrorLog.WriteLog("FairValueCalculator.aspx", "btnFairValueCalculator_Click", FT.GenericBL.GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, pException);
         }
     }

@@ -14,11 +14,14 @@ def fetch(fields=None, agent=DESKTOP):
     return urllib.request.urlopen(request, timeout=120).read().decode()
 
 
-def calculate(*values):
-    fields = dict(re.findall(r'name="(__\w+)" id="\w+" value="([^"]*)"', fetch()))
-    fields.update(zip(["txtIndexPrice", "txtInterestRate", "txtDividend", "txtContractDays"], values))
-    fields["btnFVCalculate"] = "Calculate"
-    return re.search(r'id="tdFairValue">([^<]*)<', fetch(fields)).group(1)
+def calculate(*rows):
+    page = fetch()
+    for values in rows:
+        fields = dict(re.findall(r'name="(__\w+)" id="\w+" value="([^"]*)"', page))
+        fields.update(zip(["txtIndexPrice", "txtInterestRate", "txtDividend", "txtContractDays"], values))
+        fields["btnFVCalculate"] = "Calculate"
+        page = fetch(fields)
+    return re.search(r'id="tdFairValue">([^<]*)<', page).group(1)
 
 
 def log_size():
@@ -32,12 +35,12 @@ def test_open_page():
 
 
 def test_calculate_fair_value():
-    assert calculate("10000", "7", "10", "30") == "10,047.5235"
+    assert calculate(("10000", "7", "10", "30")) == "10,047.5235"
 
 
 def test_empty_field_is_logged():
     size = log_size()
-    assert calculate("", "7", "10", "30") == ""
+    assert calculate(("10000", "7", "10", "30"), ("", "7", "10", "30")) == ""
     with open(LOG) as log:
         log.seek(size)
         entry = log.read()
