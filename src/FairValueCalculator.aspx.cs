@@ -85,10 +85,10 @@ public class FairValueCalculator : FT.BasePage, System.Web.SessionState.IRequire
 
         try
         {
-            double dblIndex = Convert.ToDouble(txtIndexPrice.Value.ToString().Trim());
-            double dblInterest = Convert.ToDouble(txtInterestRate.Value.ToString().Trim());
-            double dblDividend = Convert.ToDouble(txtDividend.Value.ToString().Trim());
-            double dblContractDays = Convert.ToDouble(txtContractDays.Value.ToString().Trim());
+            double dblIndex = Convert.ToDouble(txtIndexPrice.Value.Trim());
+            double dblInterest = Convert.ToDouble(txtInterestRate.Value.Trim());
+            double dblDividend = Convert.ToDouble(txtDividend.Value.Trim());
+            double dblContractDays = Convert.ToDouble(txtContractDays.Value.Trim());
             tdFairValue.InnerText = CalculateFairValue(dblIndex, dblInterest, dblDividend, dblContractDays);
         }
         catch (Exception pException)
@@ -106,7 +106,7 @@ public class FairValueCalculator : FT.BasePage, System.Web.SessionState.IRequire
         try
         {
             double dblPower = System.Math.Pow(2.71, (dblInterest / 100) * (dblContractDays / 365));
-            strFV = FT.TradingBL.CommonMethods.FormatNumber((Convert.ToDouble((dblIndex * dblPower) - (dblDividend))), 4);
+            strFV = FT.TradingBL.CommonMethods.FormatNumber((dblIndex * dblPower) - dblDividend, 4);
         }
         catch (Exception pException)
         {
