@@ -8,15 +8,15 @@ public class FairValueCalculator : FT.BasePage, System.Web.SessionState.IRequire
             /// Control Variable is "strCSS";
             /// </summary>
             protected string strCSS = string.Empty;
-            protected FTWebControl.FTWebLabel FTWebLabel0;
+            protected FTWebControl.FTWebLabel lblIndexPrice;
             protected System.Web.UI.HtmlControls.HtmlInputText txtIndexPrice;
-            protected FTWebControl.FTWebLabel FTWebLabel1;
+            protected FTWebControl.FTWebLabel lblInterestRate;
             protected System.Web.UI.HtmlControls.HtmlInputText txtInterestRate;
-            protected FTWebControl.FTWebLabel FTWebLabel2;
+            protected FTWebControl.FTWebLabel lblDividend;
             protected System.Web.UI.HtmlControls.HtmlInputText txtDividend;
-            protected FTWebControl.FTWebLabel FTWebLabel3;
+            protected FTWebControl.FTWebLabel lblContractDays;
             protected System.Web.UI.HtmlControls.HtmlInputText txtContractDays;
-            protected FTWebControl.FTWebLabel FTWebLabel4;
+            protected FTWebControl.FTWebLabel lblFairValue;
             protected System.Web.UI.HtmlControls.HtmlGenericControl tdFairValue;
             protected FTWebControl.FTWebButton btnFVCalculate;
             protected System.Web.UI.HtmlControls.HtmlForm frmFairValueCalculator;
